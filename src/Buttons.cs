@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using System.Net.Sockets;
+using INIMANAGER;
 
 namespace ServerChecker
 {
@@ -247,7 +248,7 @@ namespace ServerChecker
             return longString;
         }
 
-        public bool IsProcessOpen(string name)
+        public static bool IsProcessOpen(string name)
         {
             foreach (Process clsProcess in Process.GetProcesses())
             {
@@ -260,7 +261,7 @@ namespace ServerChecker
         }
 
 
-        public void patchto255VOID()
+        public static void patchto255VOID()
         {
             try
             {
@@ -284,7 +285,7 @@ namespace ServerChecker
             }
         }
 
-        public void patchto260bVOID()
+        public static void patchto260bVOID()
         {
             try
             {

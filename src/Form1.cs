@@ -14,6 +14,7 @@ using System.Runtime.InteropServices;
 using GameServerInfo;
 using System.Security.Cryptography;
 using Microsoft.Win32;
+using INIMANAGER;
 
 
 namespace ServerChecker

@@ -43,9 +43,6 @@ namespace ServerChecker
                 {
                     if (Directory.Exists("C:/WINDOWS/serverchecker/"))
                     {
-                        Application.EnableVisualStyles();
-                        Application.SetCompatibleTextRenderingDefault(false);
-                        Application.Run(new Form1());
                     }
                     else
                     {

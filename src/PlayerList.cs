@@ -1,0 +1,8 @@
+namespace ServerChecker
+{
+    public class PlayerList
+    {
+        public string currentIP;
+        public string currentPort;
+    }
+}
