@@ -56,7 +56,6 @@ namespace ServerChecker
             // 
             // Patcher
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(86)))), ((int)(((byte)(98)))));
             this.ClientSize = new System.Drawing.Size(340, 95);

@@ -28,6 +28,7 @@ esac
 pids=()
 cleanup() { kill "${pids[@]}" 2>/dev/null || true; }
 trap cleanup EXIT
+trap 'exit 1' INT TERM
 inns="ip netns exec $ns"
 cp "$root/stubs/etserver/status.txt" "$world/status.txt"
 cp "$root/stubs/etserver/status.txt" "$world/clan.txt"
@@ -48,9 +49,11 @@ case "${1:-}" in
     mkdir -p "$et"
     cp -r "$bin/." "$et/"
     [ -f "$et/ET.exe" ] || cp "$root/stubs/ET/ET.exe" "$et/"
-    cd "$et" && $inns mono ServerChecker.exe "$@" ;;
+    cd "$et"
+    set -- mono ServerChecker.exe "$@" ;;
   test)
-    $inns dotnet test "$root/tests" --no-build ;;
-  *)
-    $inns "$@" ;;
+    set -- dotnet test "$root/tests" --no-build ;;
 esac
+# in the background, so that a signal to this script ends the services and the command at once
+$inns "$@" & pids+=($!)
+wait $!
