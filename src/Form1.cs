@@ -721,7 +721,7 @@ namespace ServerChecker
                             modNameLabel.Text = server.Mod;
                             IniFile ini = new IniFile(@"C:/WINDOWS/serverchecker/servers.ini");
 
-                            ipLabel.Text = selectServerComboBox.Text + ":" + ini.IniReadValue(selectServerComboBox.Text, "Port");
+                            ipLabel.Text = ini.IniReadValue(selectServerComboBox.Text, "IP") + ":" + ini.IniReadValue(selectServerComboBox.Text, "Port");
                         }
                     }
                     else

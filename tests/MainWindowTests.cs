@@ -21,6 +21,7 @@ namespace ServerChecker.Tests
                 Assert.True(Harness.Get<CheckBox>(f, "checkBox2").Checked);
                 Assert.False(Harness.Get<CheckBox>(f, "checkBox1").Checked);
                 string[] log = Harness.Log(f);
+                Assert.Contains("Your version is up-to-date congratulations ;D", log);
                 Assert.Contains("G15 was found starting module...", log);
                 string md5 = string.Concat(MD5.Create().ComputeHash(File.ReadAllBytes("ET.exe")).Select(b => b.ToString("X2")));
                 Assert.Contains("Getted MD5 Hash from ET.exe is : " + md5, log);
