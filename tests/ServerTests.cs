@@ -28,13 +28,18 @@ namespace ServerChecker.Tests
             Harness.Get<ComboBox>(f, "selectServerComboBox").SelectedItem = server;
         }
 
+        internal static void Connect(Form1 f)
+        {
+            AddServer(f, "127.0.0.1", "27960");
+            Pick(f, Server);
+            Harness.Click(f, "vistaButton2");
+        }
+
         static Form1 Connected()
         {
             Harness.EtFolder();
             Form1 f = Harness.MainWindow();
-            AddServer(f, "127.0.0.1", "27960");
-            Pick(f, Server);
-            Harness.Click(f, "vistaButton2");
+            Connect(f);
             return f;
         }
 
