@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # The world ServerChecker runs in here, with the hosts it talks to as stand-ins (see README):
 # a network namespace "serverchecker" where 203.0.113.10/.20/.30 are local addresses and
-# updates.example is 127.0.0.1; inside it Xvfb with openbox, LCDMon, the Enemy Territory server stand-ins
+# updates.example is 127.0.0.1; inside it Xvfb with openbox and a tray, LCDMon, the Enemy Territory server stand-ins
 # (127.0.0.1:27960 and the four clan servers) and the update server. Needs root.
 #   stubs/world.sh start [et://HOST:PORT/84]   build, then start ServerChecker from an ET folder
 #   stubs/world.sh test                         build, then run all tests
@@ -42,6 +42,7 @@ $inns Xvfb "$display" -screen 0 1024x768x24 -nolisten tcp >"$world/xvfb.log" 2>&
 sleep 1
 export DISPLAY=$display SC_STATUS=$world/status.txt
 $inns openbox >"$world/openbox.log" 2>&1 & pids+=($!)
+$inns trayer --edge bottom --align right --widthtype pixel --width 120 >"$world/trayer.log" 2>&1 & pids+=($!)
 
 case "${1:-}" in
   start)
