@@ -46,7 +46,7 @@ namespace ServerChecker
         public bool LangEN = true;
         public bool G15Support;
         public bool PlayerListToggle = false;
-        public bool trayiconTT = true;
+        public bool trayiconTT = false;
         public bool AutoPatchOnConnect = false;
         public string outputRegEx;
         public string line;

@@ -165,6 +165,23 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
+        public void J13_TrayTooltipFollowsTheSetting()
+        {
+            using (Dialogs d = new Dialogs())
+            using (Form1 f = Connected())
+            {
+                Harness.Click(f, "refreshButton");
+                MethodInfo mouseMove = typeof(NotifyIcon).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance);
+                Harness.Get<CheckBox>(f, "checkBox1").Checked = false;
+                mouseMove.Invoke(f.notifyIcon1, new object[] { new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0) });
+                Assert.False(d.Saw("Currently connected to: Test Server"), d.ToString());
+                Harness.Get<CheckBox>(f, "checkBox1").Checked = true;
+                mouseMove.Invoke(f.notifyIcon1, new object[] { new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0) });
+                Assert.True(Harness.WaitFor(() => d.Saw("Currently connected to: Test Server\r\n Users playing: 3/20\r\n Current map: oasis")), d.ToString());
+            }
+        }
+
+        [Fact]
         public void J8_DisconnectClearsTheServer()
         {
             using (Dialogs d = new Dialogs())
