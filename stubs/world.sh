@@ -39,7 +39,7 @@ $inns python3 -m http.server 80 --bind 127.0.0.1 -d "$root/stubs/updates" >"$wor
 $inns "$bin/LCDMon" & pids+=($!)
 display=${SC_DISPLAY:-:99}
 $inns Xvfb "$display" -screen 0 1024x768x24 -nolisten tcp >"$world/xvfb.log" 2>&1 & pids+=($!)
-sleep 1
+for i in $(seq 50); do [ -e "/tmp/.X11-unix/X${display#:}" ] && break; sleep 0.2; done
 export DISPLAY=$display SC_STATUS=$world/status.txt
 $inns openbox >"$world/openbox.log" 2>&1 & pids+=($!)
 $inns trayer --edge bottom --align right --widthtype pixel --width 120 >"$world/trayer.log" 2>&1 & pids+=($!)
