@@ -172,7 +172,6 @@ namespace ServerChecker.Tests
             {
                 Harness.Click(f, "refreshButton");
                 MethodInfo mouseMove = typeof(NotifyIcon).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance);
-                Harness.Get<CheckBox>(f, "checkBox1").Checked = false;
                 mouseMove.Invoke(f.notifyIcon1, new object[] { new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0) });
                 Assert.False(d.Saw("Currently connected to: Test Server"), d.ToString());
                 Harness.Get<CheckBox>(f, "checkBox1").Checked = true;

@@ -28,7 +28,7 @@ namespace GameServerInfo
         private Hashtable parameters = new Hashtable();
         private List<Player> players = new List<Player>();
 
-        public int Timeout = 1500;
+        private const int Timeout = 1500;
 
         public GameServer(string host, int port, GameType type)
         {
