@@ -15,7 +15,7 @@ bin=$root/src/bin/Debug/net48
 ip netns list | grep -qw "$ns" || ip netns add "$ns"
 ip -n "$ns" link set lo up
 for a in 203.0.113.10 203.0.113.20 203.0.113.30; do
-  ip -n "$ns" addr show dev lo | grep -q "inet $a/" || ip -n "$ns" addr add "$a/32" dev lo
+  ip -n "$ns" addr show dev lo | grep "inet $a/" >/dev/null || ip -n "$ns" addr add "$a/32" dev lo
 done
 mkdir -p "/etc/netns/$ns" "$world"
 printf '127.0.0.1 localhost updates.example\n' > "/etc/netns/$ns/hosts"
