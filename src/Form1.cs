@@ -807,6 +807,7 @@ namespace ServerChecker
         private void notifyIcon1_Click(object sender, EventArgs e)
         {
             Show();
+            WindowState = FormWindowState.Normal;
         }
 
         private void Form1_MouseDown(object sender, MouseEventArgs e)
@@ -1147,6 +1148,7 @@ namespace ServerChecker
         private void notifyIcon1_BalloonTipClicked(object sender, EventArgs e)
         {
             Show();
+            WindowState = FormWindowState.Normal;
         }
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)

@@ -64,17 +64,24 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J23_WindowDragsMinimizesToTheTrayAndExits()
+        public void J23_WindowDragsMinimizesToTheTrayComesBackAndExits()
         {
             Harness.EtFolder();
             using (Dialogs d = new Dialogs())
             using (Form1 f = Harness.MainWindow())
             {
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 300, 420, 0) });
-                f.WindowState = FormWindowState.Minimized;
-                Harness.Pump(100);
-                Assert.False(f.Visible);
                 Assert.True(f.notifyIcon1.Visible);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 300, 420, 0) });
+                // minimized as the user does, through the window manager, which manages Mono's outer window of the form
+                object hwnd = typeof(Form).Assembly.GetType("System.Windows.Forms.Hwnd").GetMethod("ObjectFromHandle").Invoke(null, new object[] { f.Handle });
+                string window = Harness.Get<IntPtr>(hwnd, "WholeWindow").ToString();
+                Started.Xdotool("windowminimize " + window);
+                Assert.True(Harness.WaitFor(() => !f.Visible));
+                Assert.True(f.notifyIcon1.Visible);
+                typeof(NotifyIcon).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f.notifyIcon1, new object[] { EventArgs.Empty });
+                // on screen again (Mono's own Visible flag stays false here, see issue 7)
+                Assert.True(Harness.WaitFor(() => Started.Xdotool("search --onlyvisible --name \"^ServerChecker 1.6.5$\"").Split('\n').Contains(window)));
+                Assert.Equal(FormWindowState.Normal, f.WindowState);
                 Harness.Click(f, "button2");
                 Assert.True(d.Saw("Balloon Click here"), d.ToString());
                 Harness.Click(f, "exitToolStripMenuItem");
