@@ -11,6 +11,7 @@ namespace ServerChecker
             if (disposing && (components != null))
             {
                 components.Dispose();
+                notifyIcon1.Dispose(); // Mono's NotifyIcon does not add itself to components
             }
             base.Dispose(disposing);
         }

@@ -63,6 +63,12 @@ namespace ServerChecker.Tests
             Click(window, w / 2 - 45, h - 23);
         }
 
+        /// <summary>Whether the program ended by itself, without an error, within ten seconds.</summary>
+        public bool Ended()
+        {
+            return process.WaitForExit(10000) && process.ExitCode == 0;
+        }
+
         public void Dispose()
         {
             if (!process.HasExited) process.Kill();
@@ -113,6 +119,17 @@ namespace ServerChecker.Tests
                 p.Click(p.Window("Patcher"), 89, 61);
                 p.Window("Patching done!");
                 Assert.True(Same(dir + "ET.exe", Harness.Bin + "/ET 2.55/ET.exe"));
+            }
+        }
+
+        [Fact]
+        public void J23_ClosingTheMainWindowEndsTheProgram()
+        {
+            Harness.EtFolder();
+            using (Started p = new Started())
+            {
+                Started.Xdotool("windowactivate --sync " + p.Window("ServerChecker 1.6.5") + " key alt+F4");
+                Assert.True(p.Ended());
             }
         }
 
