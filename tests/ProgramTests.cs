@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using INIMANAGER;
 using Xunit;
@@ -12,8 +11,6 @@ namespace ServerChecker.Tests
     sealed class Started : IDisposable
     {
         readonly Process process;
-        // windows already there (the test host's own, such as a disposed tray icon's tooltip) are not the program's
-        readonly string[] before = Xdotool("search --name .").Split('\n');
 
         /// <param name="alone">in a PID namespace of its own, where no other process (LCDMon) is seen</param>
         public Started(string args = "", bool alone = false)
@@ -43,8 +40,8 @@ namespace ServerChecker.Tests
         {
             for (int i = 0; i < 150; i++)
             {
-                string id = Xdotool("search --onlyvisible --name \"^" + title + "$\"").Split('\n').Except(before).FirstOrDefault();
-                if (!string.IsNullOrEmpty(id)) return id;
+                string ids = Xdotool("search --onlyvisible --name \"^" + title + "$\"");
+                if (ids != "") return ids.Split('\n')[0];
                 Thread.Sleep(200);
             }
             throw new TimeoutException("no window " + title);
