@@ -252,9 +252,16 @@ namespace ServerChecker
         {
             foreach (Process clsProcess in Process.GetProcesses())
             {
-                if (clsProcess.ProcessName.Contains(name))
+                try
                 {
-                    return true;
+                    if (clsProcess.ProcessName.Contains(name))
+                    {
+                        return true;
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    // this process ended while the list was read
                 }
             }
             return false;

@@ -64,6 +64,24 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
+        public void ProcessCheckSkipsProcessesThatEndWhileItLooks()
+        {
+            bool busy = true;
+            System.Threading.Thread churn = new System.Threading.Thread(() => { while (busy) Process.Start(new ProcessStartInfo("true") { UseShellExecute = false }).WaitForExit(); });
+            churn.Start();
+            try
+            {
+                Stopwatch w = Stopwatch.StartNew();
+                while (w.ElapsedMilliseconds < 2000) Assert.False(Buttons.IsProcessOpen("no such process"));
+            }
+            finally
+            {
+                busy = false;
+                churn.Join();
+            }
+        }
+
+        [Fact]
         public void J23_WindowDragsMinimizesToTheTrayComesBackAndExits()
         {
             Harness.EtFolder();
