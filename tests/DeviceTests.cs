@@ -66,19 +66,15 @@ namespace ServerChecker.Tests
         [Fact]
         public void ProcessCheckSkipsProcessesThatEndWhileItLooks()
         {
-            bool busy = true;
-            System.Threading.Thread churn = new System.Threading.Thread(() => { while (busy) Process.Start(new ProcessStartInfo("true") { UseShellExecute = false }).WaitForExit(); });
+            Stopwatch w = Stopwatch.StartNew();
+            System.Threading.Thread churn = new System.Threading.Thread(() =>
+            {
+                while (w.ElapsedMilliseconds < 2000)
+                    using (Process p = Process.Start(new ProcessStartInfo("true") { UseShellExecute = false })) p.WaitForExit();
+            });
             churn.Start();
-            try
-            {
-                Stopwatch w = Stopwatch.StartNew();
-                while (w.ElapsedMilliseconds < 2000) Assert.False(Buttons.IsProcessOpen("no such process"));
-            }
-            finally
-            {
-                busy = false;
-                churn.Join();
-            }
+            while (w.ElapsedMilliseconds < 2000) Assert.False(Buttons.IsProcessOpen("no such process"));
+            churn.Join();
         }
 
         [Fact]
