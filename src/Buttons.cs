@@ -329,7 +329,7 @@ namespace ServerChecker
                 ProcessStartInfo processInfo;
 
                 processInfo = new ProcessStartInfo("ET.exe");
-                processInfo.Arguments = "+fs_homepath " + ETPath + " +fs_basepath " + ETPath + " +fs_buildpath " + ETPath + " +connect " + IP + ":" + Port;
+                processInfo.Arguments = "+fs_homepath \"" + ETPath + "\" +fs_basepath \"" + ETPath + "\" +fs_buildpath \"" + ETPath + "\" +connect " + IP + ":" + Port;
                 processInfo.WorkingDirectory = ETPath;
                 Process.Start(processInfo);
             }

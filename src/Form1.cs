@@ -856,7 +856,7 @@ namespace ServerChecker
                 string ETPath = ini4.IniReadValue("Settings", "ETPath");
                 string workingdir = ETPath.Replace("ET.exe", "");
                 ProcessStartInfo info = new ProcessStartInfo("ET.exe");
-                info.Arguments = "+fs_homepath " + workingdir + " +fs_basepath " + workingdir + " +fs_buildpath " + workingdir + " +connect " + IP + ":" + portNumber;
+                info.Arguments = "+fs_homepath \"" + workingdir + "\" +fs_basepath \"" + workingdir + "\" +fs_buildpath \"" + workingdir + "\" +connect " + IP + ":" + portNumber;
                 info.WorkingDirectory = workingdir;
                 Process.Start(info);
             }

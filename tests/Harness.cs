@@ -16,11 +16,11 @@ namespace ServerChecker.Tests
         public static readonly string Bin = Path.GetDirectoryName(typeof(Harness).Assembly.Location);
         public const string Ini = "C:/WINDOWS/serverchecker/servers.ini";
 
-        /// <summary>A new ET folder holding ET.exe; set up: servers.ini as the first-start setup leaves it
-        /// (G15 answered), and the patch copies the first main-window start makes (the test host is not started from here).</summary>
+        /// <summary>A new ET folder holding ET.exe, its path with a space as the default install folder's has; set up: servers.ini as
+        /// the first-start setup leaves it (G15 answered), and the patch copies the first main-window start makes (the test host is not started from here).</summary>
         public static string EtFolder(bool setUp = true)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "sc-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "sc " + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             File.Copy(Path.Combine(Bin, "ET 2.60b/ET.exe"), Path.Combine(dir, "ET.exe"));
             Environment.CurrentDirectory = dir;
