@@ -75,13 +75,15 @@ namespace ServerChecker
         }
         public void RegisterURLProtocol(string protocolName, string applicationPath, string description)
         {
-            RegistryKey key = Registry.ClassesRoot.CreateSubKey(protocolName);
+            RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\Classes\\" + protocolName);
             key.SetValue(null, description);
             key.SetValue("URL Protocol", string.Empty);
-            Registry.ClassesRoot.CreateSubKey(protocolName + "\\Shell");
-            Registry.ClassesRoot.CreateSubKey(protocolName + "\\Shell\\open");
-            key = Registry.ClassesRoot.CreateSubKey(protocolName + "\\Shell\\open\\command");
+            key.Close();
+            Registry.CurrentUser.CreateSubKey("Software\\Classes\\" + protocolName + "\\Shell").Close();
+            Registry.CurrentUser.CreateSubKey("Software\\Classes\\" + protocolName + "\\Shell\\open").Close();
+            key = Registry.CurrentUser.CreateSubKey("Software\\Classes\\" + protocolName + "\\Shell\\open\\command");
             key.SetValue(null, "\"" + applicationPath + "\" %1");
+            key.Close();
         }
         public void SetLangToDE()
         {

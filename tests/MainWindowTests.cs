@@ -29,7 +29,7 @@ namespace ServerChecker.Tests
                 Assert.Equal("This is it! Enjoy using ServerChecker", log[log.Length - 2]);
                 Assert.DoesNotContain(d.Seen, s => !s.StartsWith("Balloon"));
             }
-            using (RegistryKey command = Registry.ClassesRoot.OpenSubKey("et\\Shell\\open\\command"))
+            using (RegistryKey command = Registry.CurrentUser.OpenSubKey("Software\\Classes\\et\\Shell\\open\\command"))
                 Assert.EndsWith("ServerChecker.exe\" %1", (string)command.GetValue(null));
         }
 
