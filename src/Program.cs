@@ -6,11 +6,6 @@ namespace ServerChecker
 {
     static class Program
     {
-        /// <summary>
-        /// Der Haupteinstiegspunkt für die Anwendung.
-        /// </summary>
-        [STAThread]
-
         public static bool IniExist()
         {
             if (File.Exists("C:/WINDOWS/serverchecker/servers.ini"))
@@ -35,6 +30,10 @@ namespace ServerChecker
             }
         }
 
+        /// <summary>
+        /// Der Haupteinstiegspunkt für die Anwendung.
+        /// </summary>
+        [STAThread]
         static void Main()
         {
             if (ETExist())
