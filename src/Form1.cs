@@ -223,8 +223,8 @@ namespace ServerChecker
                 }
 
                 IniFile ini = new IniFile(@"C:/WINDOWS/serverchecker/servers.ini");
-                ini.IniWriteValue(serverIPTextBox.Text, "Port", portTextBox.Text);
-                ini.IniWriteValue(serverIPTextBox.Text, "Game", "ET");
+                ini.IniWriteValue(serverIPTextBox.Text + ":" + portTextBox.Text, "Port", portTextBox.Text);
+                ini.IniWriteValue(serverIPTextBox.Text + ":" + portTextBox.Text, "Game", "ET");
                 //Now query server and get name
                 int port = int.Parse(portTextBox.Text);
                 GameServerInfo.GameServer server = new GameServerInfo.GameServer(serverIPTextBox.Text, port, GameServerInfo.GameType.ET);
@@ -235,7 +235,6 @@ namespace ServerChecker
                 ini.IniWriteValue(bla, "Name", server.Name);
                 ini.IniWriteValue(bla, "IP", serverIPTextBox.Text);
                 ini.IniWriteValue(bla, "Port", portTextBox.Text);
-                ini.IniWriteValue(bla, "Disabled", "0");
                 //------------------------------FILE 2 FUNCTIONS-------------------------
                 if (File.Exists(@"C:/WINDOWS/serverchecker/masterfile.txt"))
                 {
@@ -247,7 +246,7 @@ namespace ServerChecker
                 }
                 StreamReader sr = new StreamReader(@"C:/WINDOWS/serverchecker/masterfile.txt");
                 string memoryfile = sr.ReadToEnd();
-                if (memoryfile.Contains(bla))
+                if (Array.IndexOf(memoryfile.Replace("\r", "").Split('\n'), bla) >= 0)
                 {
                     IniFile iniDis = new IniFile(@"C:/WINDOWS/serverchecker/servers.ini");
 
@@ -275,6 +274,7 @@ namespace ServerChecker
                     MessageBox.Show("Server was succesfully added to your favorites", "Server added!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 sr.Close();
+                ini.IniWriteValue(bla, "Disabled", "0");
 
                 
 

@@ -77,6 +77,8 @@ namespace ServerChecker.Tests
                 Assert.Equal(new[] { Server }, File.ReadAllLines("C:/WINDOWS/serverchecker/masterfile.txt"));
                 AddServer(f, "127.0.0.1", "27960");
                 Assert.True(d.Saw("Maybe already in your list?"), d.ToString());
+                AddServer(f, "127.0.0.1", "2796");
+                Assert.Equal(new[] { Server, "127.0.0.1:2796" }, File.ReadAllLines("C:/WINDOWS/serverchecker/masterfile.txt"));
                 AddServer(f, "127.0.0.1", "port");
                 Assert.True(d.Saw("Error during adding server!"), d.ToString());
             }
