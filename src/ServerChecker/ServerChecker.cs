@@ -24,235 +24,263 @@ namespace ServerChecker
 
         private void vistaButton2_Click(object sender, EventArgs e)
         {
-            if (!Directory.Exists("C:/WINDOWS/serverchecker/"))
+            try
             {
-                Directory.CreateDirectory("C:/WINDOWS/serverchecker/");
-            }
-            if (!File.Exists("C:/WINDOWS/serverchecker/servers.ini"))
-            {
-                File.Create("C:/WINDOWS/serverchecker/servers.ini").Close();
-            }
-            if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
-            {
-                File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
-            }
-            IniFile myIni = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-            myIni.IniWriteValue(("203.0.113.10"), "Port", ("27960"));
-            myIni.IniWriteValue(("203.0.113.10"), "Game","ET");
-
-            GameServer server = new GameServer("203.0.113.10", int.Parse("27960"), GameType.ET);
-            server.QueryServer();
-            string section = "203.0.113.10" + ":" + "27960";
-            myIni.IniWriteValue(section, "Name", server.Name);
-            myIni.IniWriteValue(section, "IP", "203.0.113.10");
-            myIni.IniWriteValue(section, "Port", "27960");
-
-            if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
-            {
-                File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
-            }
-            StreamReader r = new StreamReader("C:/WINDOWS/serverchecker/masterfile.txt");
-            string text = r.ReadToEnd();
-            if (text.Contains(section))
-            {
-                IniFile y = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-                string ca = y.IniReadValue(section, "Disabled");
-                if (ca == "1")
+                if (!Directory.Exists("C:/WINDOWS/serverchecker/"))
                 {
-                    y.IniWriteValue(section, "Disabled", "0");
+                    Directory.CreateDirectory("C:/WINDOWS/serverchecker/");
+                }
+                if (!File.Exists("C:/WINDOWS/serverchecker/servers.ini"))
+                {
+                    File.Create("C:/WINDOWS/serverchecker/servers.ini").Close();
+                }
+                if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
+                {
+                    File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
+                }
+                IniFile myIni = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
+                myIni.IniWriteValue(("203.0.113.10:27960"), "Port", ("27960"));
+                myIni.IniWriteValue(("203.0.113.10:27960"), "Game","ET");
+
+                GameServer server = new GameServer("203.0.113.10", int.Parse("27960"), GameType.ET);
+                server.QueryServer();
+                string section = "203.0.113.10" + ":" + "27960";
+                myIni.IniWriteValue(section, "Name", server.Name);
+                myIni.IniWriteValue(section, "IP", "203.0.113.10");
+                myIni.IniWriteValue(section, "Port", "27960");
+
+                if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
+                {
+                    File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
+                }
+                StreamReader r = new StreamReader("C:/WINDOWS/serverchecker/masterfile.txt");
+                string text = r.ReadToEnd();
+                if (text.Contains(section))
+                {
+                    IniFile y = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
+                    string ca = y.IniReadValue(section, "Disabled");
+                    if (ca == "1")
+                    {
+                        y.IniWriteValue(section, "Disabled", "0");
+                    }
+                    else
+                    {
+                        MessageBox.Show("This server could not be added. Maybe already in your list?", "Not added", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    }
                 }
                 else
                 {
-                    MessageBox.Show("This server could not be added. Maybe already in your list?", "Not added", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    r.Close();
+                    using (StreamWriter w = new StreamWriter("C:/WINDOWS/serverchecker/masterfile.txt", true))
+                    {
+                        w.WriteLine(section);
+                        w.Close();
+                    }
+                    MessageBox.Show("Server was succesfully added to your favorites", "Server added!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-            }
-            else
-            {
                 r.Close();
-                using (StreamWriter w = new StreamWriter("C:/WINDOWS/serverchecker/masterfile.txt", true))
-                {
-                    w.WriteLine(section);
-                    w.Close();
-                }
-                MessageBox.Show("Server was succesfully added to your favorites", "Server added!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                myIni.IniWriteValue(section, "Disabled", "0");
             }
-            r.Close();
-            myIni.IniWriteValue(section, "Disabled", "0");
+            catch
+            {
+                MessageBox.Show("Error during adding server!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         private void vistaButton1_Click(object sender, EventArgs e)
         {
-            if (!Directory.Exists("C:/WINDOWS/serverchecker/"))
+            try
             {
-                Directory.CreateDirectory("C:/WINDOWS/serverchecker/");
-            }
-            if (!File.Exists("C:/WINDOWS/serverchecker/servers.ini"))
-            {
-                File.Create("C:/WINDOWS/serverchecker/servers.ini").Close();
-            }
-            if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
-            {
-                File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
-            }
-            IniFile myIni = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-            myIni.IniWriteValue(("203.0.113.10"), "Port", ("27970"));
-            myIni.IniWriteValue(("203.0.113.10"), "Game", "ET");
-
-            GameServer server = new GameServer("203.0.113.10", int.Parse("27970"), GameType.ET);
-            server.QueryServer();
-            string section = "203.0.113.10" + ":" + "27970";
-            myIni.IniWriteValue(section, "Name", server.Name);
-            myIni.IniWriteValue(section, "IP", "203.0.113.10");
-            myIni.IniWriteValue(section, "Port", "27970");
-
-            if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
-            {
-                File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
-            }
-            StreamReader r = new StreamReader("C:/WINDOWS/serverchecker/masterfile.txt");
-            string text = r.ReadToEnd();
-            if (text.Contains(section))
-            {
-                IniFile y = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-                string ca = myIni.IniReadValue(section, "Disabled");
-                if (ca == "1")
+                if (!Directory.Exists("C:/WINDOWS/serverchecker/"))
                 {
-                    y.IniWriteValue(section, "Disabled", "0");
+                    Directory.CreateDirectory("C:/WINDOWS/serverchecker/");
+                }
+                if (!File.Exists("C:/WINDOWS/serverchecker/servers.ini"))
+                {
+                    File.Create("C:/WINDOWS/serverchecker/servers.ini").Close();
+                }
+                if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
+                {
+                    File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
+                }
+                IniFile myIni = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
+                myIni.IniWriteValue(("203.0.113.10:27970"), "Port", ("27970"));
+                myIni.IniWriteValue(("203.0.113.10:27970"), "Game", "ET");
+
+                GameServer server = new GameServer("203.0.113.10", int.Parse("27970"), GameType.ET);
+                server.QueryServer();
+                string section = "203.0.113.10" + ":" + "27970";
+                myIni.IniWriteValue(section, "Name", server.Name);
+                myIni.IniWriteValue(section, "IP", "203.0.113.10");
+                myIni.IniWriteValue(section, "Port", "27970");
+
+                if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
+                {
+                    File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
+                }
+                StreamReader r = new StreamReader("C:/WINDOWS/serverchecker/masterfile.txt");
+                string text = r.ReadToEnd();
+                if (text.Contains(section))
+                {
+                    IniFile y = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
+                    string ca = myIni.IniReadValue(section, "Disabled");
+                    if (ca == "1")
+                    {
+                        y.IniWriteValue(section, "Disabled", "0");
+                    }
+                    else
+                    {
+                        MessageBox.Show("This server could not be added. Maybe already in your list?", "Not added", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    }
                 }
                 else
                 {
-                    MessageBox.Show("This server could not be added. Maybe already in your list?", "Not added", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    r.Close();
+                    using (StreamWriter w = new StreamWriter("C:/WINDOWS/serverchecker/masterfile.txt", true))
+                    {
+                        w.WriteLine(section);
+                        w.Close();
+                    }
+                    MessageBox.Show("Server was succesfully added to your favorites", "Server added!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-            }
-            else
-            {
                 r.Close();
-                using (StreamWriter w = new StreamWriter("C:/WINDOWS/serverchecker/masterfile.txt", true))
-                {
-                    w.WriteLine(section);
-                    w.Close();
-                }
-                MessageBox.Show("Server was succesfully added to your favorites", "Server added!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                myIni.IniWriteValue(section, "Disabled", "0");
             }
-            r.Close();
-            myIni.IniWriteValue(section, "Disabled", "0");
+            catch
+            {
+                MessageBox.Show("Error during adding server!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         private void vistaButton3_Click(object sender, EventArgs e)
         {
-            if (!Directory.Exists("C:/WINDOWS/serverchecker/"))
+            try
             {
-                Directory.CreateDirectory("C:/WINDOWS/serverchecker/");
-            }
-            if (!File.Exists("C:/WINDOWS/serverchecker/servers.ini"))
-            {
-                File.Create("C:/WINDOWS/serverchecker/servers.ini").Close();
-            }
-            if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
-            {
-                File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
-            }
-            IniFile myIni = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-            myIni.IniWriteValue(("203.0.113.20"), "Port", ("27960"));
-            myIni.IniWriteValue(("203.0.113.20:27960"), "Game", "ET");
-
-            int ID = int.Parse("27960");
-            GameServer server = new GameServer("203.0.113.20", 27960, GameType.ET);
-            server.QueryServer();
-            string section = "203.0.113.20" + ":" + "27960";
-            myIni.IniWriteValue(section, "Name", server.Name);
-            myIni.IniWriteValue(section, "IP", "203.0.113.20");
-            myIni.IniWriteValue(section, "Port", "27960");
-            myIni.IniWriteValue(section, "Disabled", "0");
-
-            if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
-            {
-                File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
-            }
-            StreamReader r = new StreamReader("C:/WINDOWS/serverchecker/masterfile.txt");
-            string text = r.ReadToEnd();
-            if (text.Contains(section))
-            {
-                IniFile y = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-                string ca = y.IniReadValue(section, "Disabled");
-                if (ca == "1")
+                if (!Directory.Exists("C:/WINDOWS/serverchecker/"))
                 {
-                    y.IniWriteValue(section, "Disabled", "0");
+                    Directory.CreateDirectory("C:/WINDOWS/serverchecker/");
+                }
+                if (!File.Exists("C:/WINDOWS/serverchecker/servers.ini"))
+                {
+                    File.Create("C:/WINDOWS/serverchecker/servers.ini").Close();
+                }
+                if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
+                {
+                    File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
+                }
+                IniFile myIni = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
+                myIni.IniWriteValue(("203.0.113.20:27960"), "Port", ("27960"));
+                myIni.IniWriteValue(("203.0.113.20:27960"), "Game", "ET");
+
+                int ID = int.Parse("27960");
+                GameServer server = new GameServer("203.0.113.20", 27960, GameType.ET);
+                server.QueryServer();
+                string section = "203.0.113.20" + ":" + "27960";
+                myIni.IniWriteValue(section, "Name", server.Name);
+                myIni.IniWriteValue(section, "IP", "203.0.113.20");
+                myIni.IniWriteValue(section, "Port", "27960");
+
+                if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
+                {
+                    File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
+                }
+                StreamReader r = new StreamReader("C:/WINDOWS/serverchecker/masterfile.txt");
+                string text = r.ReadToEnd();
+                if (text.Contains(section))
+                {
+                    IniFile y = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
+                    string ca = y.IniReadValue(section, "Disabled");
+                    if (ca == "1")
+                    {
+                        y.IniWriteValue(section, "Disabled", "0");
+                    }
+                    else
+                    {
+                        MessageBox.Show("This server could not be added. Maybe already in your list?", "Not added", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    }
                 }
                 else
                 {
-                    MessageBox.Show("This server could not be added. Maybe already in your list?", "Not added", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    r.Close();
+                    using (StreamWriter w = new StreamWriter("C:/WINDOWS/serverchecker/masterfile.txt", true))
+                    {
+                        w.WriteLine(section);
+                        w.Close();
+                    }
+                    MessageBox.Show("Server was succesfully added to your favorites", "Server added!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-            }
-            else
-            {
                 r.Close();
-                using (StreamWriter w = new StreamWriter("C:/WINDOWS/serverchecker/masterfile.txt", true))
-                {
-                    w.WriteLine(section);
-                    w.Close();
-                }
-                MessageBox.Show("Server was succesfully added to your favorites", "Server added!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                myIni.IniWriteValue(section, "Disabled", "0");
             }
-            r.Close();
+            catch
+            {
+                MessageBox.Show("Error during adding server!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         private void vistaButton4_Click(object sender, EventArgs e)
         {
-            if (!Directory.Exists("C:/WINDOWS/serverchecker/"))
+            try
             {
-                Directory.CreateDirectory("C:/WINDOWS/serverchecker/");
-            }
-            if (!File.Exists("C:/WINDOWS/serverchecker/servers.ini"))
-            {
-                File.Create("C:/WINDOWS/serverchecker/servers.ini").Close();
-            }
-            if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
-            {
-                File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
-            }
-            IniFile myIni = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-            myIni.IniWriteValue(("203.0.113.30"), "Port", ("27980"));
-            myIni.IniWriteValue(("203.0.113.30:27980"), "Game", "ET");
-            int ID = int.Parse("27980");
-            GameServer server = new GameServer("203.0.113.30", 27980, GameType.ET);
-            server.QueryServer();
-            string section = "203.0.113.30" + ":" + "27980";
-            myIni.IniWriteValue(section, "Name", server.Name);
-            myIni.IniWriteValue(section, "IP", "203.0.113.30");
-            myIni.IniWriteValue(section, "Port", "27980");
-            myIni.IniWriteValue(section, "Disabled", "0");
-
-            if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
-            {
-                File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
-            }
-            StreamReader r = new StreamReader("C:/WINDOWS/serverchecker/masterfile.txt");
-            string text = r.ReadToEnd();
-            if (text.Contains(section))
-            {
-                IniFile y = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-                string ca = y.IniReadValue(section, "Disabled");
-                if (ca == "1")
+                if (!Directory.Exists("C:/WINDOWS/serverchecker/"))
                 {
-                    y.IniWriteValue(section, "Disabled", "0");
+                    Directory.CreateDirectory("C:/WINDOWS/serverchecker/");
+                }
+                if (!File.Exists("C:/WINDOWS/serverchecker/servers.ini"))
+                {
+                    File.Create("C:/WINDOWS/serverchecker/servers.ini").Close();
+                }
+                if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
+                {
+                    File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
+                }
+                IniFile myIni = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
+                myIni.IniWriteValue(("203.0.113.30:27980"), "Port", ("27980"));
+                myIni.IniWriteValue(("203.0.113.30:27980"), "Game", "ET");
+                int ID = int.Parse("27980");
+                GameServer server = new GameServer("203.0.113.30", 27980, GameType.ET);
+                server.QueryServer();
+                string section = "203.0.113.30" + ":" + "27980";
+                myIni.IniWriteValue(section, "Name", server.Name);
+                myIni.IniWriteValue(section, "IP", "203.0.113.30");
+                myIni.IniWriteValue(section, "Port", "27980");
+
+                if (!File.Exists("C:/WINDOWS/serverchecker/masterfile.txt"))
+                {
+                    File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
+                }
+                StreamReader r = new StreamReader("C:/WINDOWS/serverchecker/masterfile.txt");
+                string text = r.ReadToEnd();
+                if (text.Contains(section))
+                {
+                    IniFile y = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
+                    string ca = y.IniReadValue(section, "Disabled");
+                    if (ca == "1")
+                    {
+                        y.IniWriteValue(section, "Disabled", "0");
+                    }
+                    else
+                    {
+                        MessageBox.Show("This server could not be added. Maybe already in your list?", "Not added", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    }
                 }
                 else
                 {
-                    MessageBox.Show("This server could not be added. Maybe already in your list?", "Not added", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    r.Close();
+                    using (StreamWriter w = new StreamWriter("C:/WINDOWS/serverchecker/masterfile.txt", true))
+                    {
+                        w.WriteLine(section);
+                        w.Close();
+                    }
+                    MessageBox.Show("Server was succesfully added to your favorites", "Server added!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-            }
-            else
-            {
                 r.Close();
-                using (StreamWriter w = new StreamWriter("C:/WINDOWS/serverchecker/masterfile.txt", true))
-                {
-                    w.WriteLine(section);
-                    w.Close();
-                }
-                MessageBox.Show("Server was succesfully added to your favorites", "Server added!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                myIni.IniWriteValue(section, "Disabled", "0");
             }
-            r.Close();
+            catch
+            {
+                MessageBox.Show("Error during adding server!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
     }
 }
