@@ -177,8 +177,7 @@ namespace ServerChecker
             }
             catch
             {
-                Form1 f = new Form1();
-                f.listBox1.Items.Add("Seems that your G15 failed to load...Aborting!");
+                MessageBox.Show("Seems that your G15 failed to load...Aborting!", "Aborting!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
        
@@ -254,7 +253,7 @@ namespace ServerChecker
             {
                 try
                 {
-                    if (clsProcess.ProcessName.Contains(name))
+                    if (clsProcess.ProcessName == name)
                     {
                         return true;
                     }
