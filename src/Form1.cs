@@ -425,7 +425,8 @@ namespace ServerChecker
             }
             catch 
             {
-
+                if (args.Length > 1 && args[1].StartsWith("et://"))
+                    MessageBox.Show("An Error occurred while processing!Sorry.Maybe you have given a non-existing ip or you misspelled yourself", "Sorry", MessageBoxButtons.OK);
             }
 
             //Check first if ET path is given
@@ -674,6 +675,7 @@ namespace ServerChecker
                 if (connected == false)
                 {
                     mapChaToolStripMenuItem.Checked = false;
+                    timer1.Enabled = false;
                     MessageBox.Show("You're not connected");
                 }
                 else
@@ -765,7 +767,7 @@ namespace ServerChecker
             }
             catch
             {
-
+                listBox1.Items.Add("Error during scanning of your server!Maybe not online?");
             }
         }
         public void DisplayServerInfoBT()
@@ -1022,6 +1024,7 @@ namespace ServerChecker
                         playerListButton.Visible = true;
                         connectButton.Visible = true;
                         p.test(outputStr, Convert.ToString(server.MaxPlayers), Convert.ToString(server.NumPlayers), server.Map + "", currentIP, currentPort);
+                        lvPlayers.Items.Clear();
                         foreach (GameServerInfo.Player player in server.Players)
                         {
                             String[] row = {
