@@ -253,7 +253,7 @@ namespace ServerChecker
             {
                 try
                 {
-                    if (clsProcess.ProcessName == name)
+                    if (Path.GetFileName(clsProcess.ProcessName) == name)
                     {
                         return true;
                     }
