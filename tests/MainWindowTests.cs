@@ -15,6 +15,7 @@ namespace ServerChecker.Tests
         {
             string dir = Harness.EtFolder();
             new IniFile(Harness.Ini).IniWriteValue("Settings", "TrayIcon", "0");
+            Registry.CurrentUser.DeleteSubKeyTree("Software\\Classes\\et", false);
             using (Dialogs d = new Dialogs())
             using (Form1 f = Harness.MainWindow())
             {
