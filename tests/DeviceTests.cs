@@ -43,8 +43,7 @@ namespace ServerChecker.Tests
                 Assert.NotEqual(before, File.ReadAllBytes("LgLcd.pgm"));
                 File.WriteAllText("LgLcd.buttons", "8");
                 Assert.True(Harness.WaitFor(() => File.Exists("ET.log")));
-                string dir = Environment.CurrentDirectory.Replace(" ", "\\ ") + "/";
-                Assert.Equal("ET 2.60b +fs_homepath " + dir + " +fs_basepath " + dir + " +fs_buildpath " + dir + " +connect 127.0.0.1:27960", File.ReadAllText("ET.log").Trim());
+                Assert.Equal(Harness.GameStarted("127.0.0.1:27960"), File.ReadAllText("ET.log").Trim());
             }
         }
 

@@ -40,6 +40,13 @@ namespace ServerChecker.Tests
             return dir;
         }
 
+        /// <summary>The line the ET stand-in logs when it is started connected to the server from this ET folder.</summary>
+        public static string GameStarted(string server)
+        {
+            string dir = Environment.CurrentDirectory.Replace(" ", "\\ ") + "/";
+            return "ET 2.60b +fs_homepath " + dir + " +fs_basepath " + dir + " +fs_buildpath " + dir + " +connect " + server;
+        }
+
         public static T Get<T>(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)

@@ -224,10 +224,9 @@ namespace ServerChecker.Tests
                 }
                 using (Form1 f = Connected())
                 {
-                    string dir = Environment.CurrentDirectory.Replace(" ", "\\ ") + "/";
                     Harness.Click(f, "connectButton");
                     Assert.True(Harness.WaitFor(() => File.Exists("ET.log")));
-                    Assert.Equal("ET 2.60b +fs_homepath " + dir + " +fs_basepath " + dir + " +fs_buildpath " + dir + " +connect " + Server, File.ReadAllText("ET.log").Trim());
+                    Assert.Equal(Harness.GameStarted(Server), File.ReadAllText("ET.log").Trim());
                 }
             }
         }
