@@ -188,7 +188,7 @@ namespace ServerChecker
             this.Name = "ETcServers";
             this.Text = "Nova| and [Rx] Clan Servers";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.FirstStart_Load);
+            this.Load += new System.EventHandler(this.ETcServers_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

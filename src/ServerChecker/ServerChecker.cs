@@ -16,7 +16,7 @@ namespace ServerChecker
             InitializeComponent();
         }
 
-        private void FirstStart_Load(object sender, EventArgs e)
+        private void ETcServers_Load(object sender, EventArgs e)
         {
         }
 
