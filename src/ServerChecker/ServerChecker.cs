@@ -39,10 +39,10 @@ namespace ServerChecker
                     File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
                 }
                 IniFile myIni = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-                myIni.IniWriteValue(("203.0.113.10:27960"), "Port", ("27960"));
-                myIni.IniWriteValue(("203.0.113.10:27960"), "Game","ET");
+                myIni.IniWriteValue("203.0.113.10:27960", "Port", "27960");
+                myIni.IniWriteValue("203.0.113.10:27960", "Game", "ET");
 
-                GameServer server = new GameServer("203.0.113.10", int.Parse("27960"), GameType.ET);
+                GameServer server = new GameServer("203.0.113.10", 27960, GameType.ET);
                 server.QueryServer();
                 string section = "203.0.113.10" + ":" + "27960";
                 myIni.IniWriteValue(section, "Name", server.Name);
@@ -104,10 +104,10 @@ namespace ServerChecker
                     File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
                 }
                 IniFile myIni = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-                myIni.IniWriteValue(("203.0.113.10:27970"), "Port", ("27970"));
-                myIni.IniWriteValue(("203.0.113.10:27970"), "Game", "ET");
+                myIni.IniWriteValue("203.0.113.10:27970", "Port", "27970");
+                myIni.IniWriteValue("203.0.113.10:27970", "Game", "ET");
 
-                GameServer server = new GameServer("203.0.113.10", int.Parse("27970"), GameType.ET);
+                GameServer server = new GameServer("203.0.113.10", 27970, GameType.ET);
                 server.QueryServer();
                 string section = "203.0.113.10" + ":" + "27970";
                 myIni.IniWriteValue(section, "Name", server.Name);
@@ -169,10 +169,9 @@ namespace ServerChecker
                     File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
                 }
                 IniFile myIni = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-                myIni.IniWriteValue(("203.0.113.20:27960"), "Port", ("27960"));
-                myIni.IniWriteValue(("203.0.113.20:27960"), "Game", "ET");
+                myIni.IniWriteValue("203.0.113.20:27960", "Port", "27960");
+                myIni.IniWriteValue("203.0.113.20:27960", "Game", "ET");
 
-                int ID = int.Parse("27960");
                 GameServer server = new GameServer("203.0.113.20", 27960, GameType.ET);
                 server.QueryServer();
                 string section = "203.0.113.20" + ":" + "27960";
@@ -235,9 +234,8 @@ namespace ServerChecker
                     File.Create("C:/WINDOWS/serverchecker/masterfile.txt").Close();
                 }
                 IniFile myIni = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-                myIni.IniWriteValue(("203.0.113.30:27980"), "Port", ("27980"));
-                myIni.IniWriteValue(("203.0.113.30:27980"), "Game", "ET");
-                int ID = int.Parse("27980");
+                myIni.IniWriteValue("203.0.113.30:27980", "Port", "27980");
+                myIni.IniWriteValue("203.0.113.30:27980", "Game", "ET");
                 GameServer server = new GameServer("203.0.113.30", 27980, GameType.ET);
                 server.QueryServer();
                 string section = "203.0.113.30" + ":" + "27980";
