@@ -57,11 +57,11 @@ namespace ServerChecker
                 string text = r.ReadToEnd();
                 if (text.Contains(section))
                 {
-                    IniFile y = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-                    string ca = y.IniReadValue(section, "Disabled");
-                    if (ca == "1")
+                    IniFile iniDis = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
+                    string disabled = iniDis.IniReadValue(section, "Disabled");
+                    if (disabled == "1")
                     {
-                        y.IniWriteValue(section, "Disabled", "0");
+                        iniDis.IniWriteValue(section, "Disabled", "0");
                     }
                     else
                     {
@@ -122,11 +122,11 @@ namespace ServerChecker
                 string text = r.ReadToEnd();
                 if (text.Contains(section))
                 {
-                    IniFile y = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-                    string ca = myIni.IniReadValue(section, "Disabled");
-                    if (ca == "1")
+                    IniFile iniDis = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
+                    string disabled = myIni.IniReadValue(section, "Disabled");
+                    if (disabled == "1")
                     {
-                        y.IniWriteValue(section, "Disabled", "0");
+                        iniDis.IniWriteValue(section, "Disabled", "0");
                     }
                     else
                     {
@@ -187,11 +187,11 @@ namespace ServerChecker
                 string text = r.ReadToEnd();
                 if (text.Contains(section))
                 {
-                    IniFile y = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-                    string ca = y.IniReadValue(section, "Disabled");
-                    if (ca == "1")
+                    IniFile iniDis = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
+                    string disabled = iniDis.IniReadValue(section, "Disabled");
+                    if (disabled == "1")
                     {
-                        y.IniWriteValue(section, "Disabled", "0");
+                        iniDis.IniWriteValue(section, "Disabled", "0");
                     }
                     else
                     {
@@ -251,11 +251,11 @@ namespace ServerChecker
                 string text = r.ReadToEnd();
                 if (text.Contains(section))
                 {
-                    IniFile y = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
-                    string ca = y.IniReadValue(section, "Disabled");
-                    if (ca == "1")
+                    IniFile iniDis = new IniFile("C:/WINDOWS/serverchecker/servers.ini");
+                    string disabled = iniDis.IniReadValue(section, "Disabled");
+                    if (disabled == "1")
                     {
-                        y.IniWriteValue(section, "Disabled", "0");
+                        iniDis.IniWriteValue(section, "Disabled", "0");
                     }
                     else
                     {
