@@ -65,7 +65,7 @@ namespace ServerChecker
         public string ET255MD5 = "1364CA4CF09FE15BC9FE3DCD75C899F8";
         public string ET260bMD5 = "5F12F1718A84B8FC45AAEE609CFC9C43";
 
-        Buttons p = new Buttons();
+        Buttons lcd = new Buttons();
 
 
         public Form1()
@@ -231,10 +231,10 @@ namespace ServerChecker
                 server.QueryServer();
 
                 
-                string bla = serverIPTextBox.Text + ":" + portTextBox.Text;
-                ini.IniWriteValue(bla, "Name", server.Name);
-                ini.IniWriteValue(bla, "IP", serverIPTextBox.Text);
-                ini.IniWriteValue(bla, "Port", portTextBox.Text);
+                string section = serverIPTextBox.Text + ":" + portTextBox.Text;
+                ini.IniWriteValue(section, "Name", server.Name);
+                ini.IniWriteValue(section, "IP", serverIPTextBox.Text);
+                ini.IniWriteValue(section, "Port", portTextBox.Text);
                 //------------------------------FILE 2 FUNCTIONS-------------------------
                 if (File.Exists(@"C:/WINDOWS/serverchecker/masterfile.txt"))
                 {
@@ -246,14 +246,14 @@ namespace ServerChecker
                 }
                 StreamReader sr = new StreamReader(@"C:/WINDOWS/serverchecker/masterfile.txt");
                 string memoryfile = sr.ReadToEnd();
-                if (Array.IndexOf(memoryfile.Replace("\r", "").Split('\n'), bla) >= 0)
+                if (Array.IndexOf(memoryfile.Replace("\r", "").Split('\n'), section) >= 0)
                 {
                     IniFile iniDis = new IniFile(@"C:/WINDOWS/serverchecker/servers.ini");
 
-                    string disabled = iniDis.IniReadValue(bla, "Disabled");
+                    string disabled = iniDis.IniReadValue(section, "Disabled");
                     if (disabled == "1")
                     {
-                        ini.IniWriteValue(bla, "Disabled", "0");
+                        ini.IniWriteValue(section, "Disabled", "0");
                     }
                     else
                     {
@@ -268,13 +268,13 @@ namespace ServerChecker
                     StreamWriter SW = new StreamWriter(@"C:/WINDOWS/serverchecker/masterfile.txt", true);
                     using (SW)
                     {
-                        SW.WriteLine(bla);
+                        SW.WriteLine(section);
                         SW.Close();
                     }
                     MessageBox.Show("Server was succesfully added to your favorites", "Server added!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 sr.Close();
-                ini.IniWriteValue(bla, "Disabled", "0");
+                ini.IniWriteValue(section, "Disabled", "0");
 
                 
 
@@ -310,8 +310,8 @@ namespace ServerChecker
                 while ((line = sr.ReadLine()) != null)
                 {
                     IniFile ini = new IniFile(@"C:/WINDOWS/serverchecker/servers.ini");
-                    string disbaled = ini.IniReadValue(line, "Disabled");
-                    if (disbaled == "1")
+                    string disabled = ini.IniReadValue(line, "Disabled");
+                    if (disabled == "1")
                     {
                         //NOP
                     }
@@ -538,7 +538,7 @@ namespace ServerChecker
                     try
                     {
                         listBox1.Items.Add("Ok starting G15 module...");
-                        p.test(" Not connected!", " Not connected!", "", " Not connected!", "", "");
+                        lcd.test(" Not connected!", " Not connected!", "", " Not connected!", "", "");
                     }
                     catch
                     {
@@ -556,7 +556,7 @@ namespace ServerChecker
             else
             {
                 listBox1.Items.Add("G15 was found starting module...");
-                p.test(" Not connected!", " Not connected!", "", " Not connected!", "", "");
+                lcd.test(" Not connected!", " Not connected!", "", " Not connected!", "", "");
             }
             IniFile ini_g = new IniFile(@"C:/WINDOWS/serverchecker/servers.ini");
             string DisplayG15 = ini_g.IniReadValue("Settings", "G15Support");
@@ -712,7 +712,7 @@ namespace ServerChecker
                 }
                 else
                 {
-                    Refresh123();
+                    RefreshServer();
                     if (mapChaToolStripMenuItem.Checked == true)
                     {
                         if (currentMap != server.Map)
@@ -739,7 +739,7 @@ namespace ServerChecker
 
             }
         }
-        public void Refresh123()
+        public void RefreshServer()
         {
             try
             {
@@ -757,7 +757,7 @@ namespace ServerChecker
                     mapNameLabel.Text = server.Map;
                     playersLabel.Text = server.NumPlayers + "/" + server.MaxPlayers;
                     modNameLabel.Text = server.Mod;
-                    p.test(outputStr, Convert.ToString(server.MaxPlayers), Convert.ToString(server.NumPlayers), server.Map + "", currentIP, currentPort);
+                    lcd.test(outputStr, Convert.ToString(server.MaxPlayers), Convert.ToString(server.NumPlayers), server.Map + "", currentIP, currentPort);
                     IniFile ini = new IniFile(@"C:/WINDOWS/serverchecker/servers.ini");
 
                     ipLabel.Text = ini.IniReadValue(selectServerComboBox.Text, "IP") + ":" + ini.IniReadValue(selectServerComboBox.Text, "Port");
@@ -902,7 +902,7 @@ namespace ServerChecker
 
         private void refreshButton_Click(object sender, EventArgs e)
         {
-            Refresh123();
+            RefreshServer();
         }
 
         private void connectButton_Click_1(object sender, EventArgs e)
@@ -956,7 +956,7 @@ namespace ServerChecker
             currentMap = null;
             currentPort = null;
             lvPlayers.Items.Clear();
-            p.test(" Not connected!", " Not connected!", "", " Not connected!", "", "");
+            lcd.test(" Not connected!", " Not connected!", "", " Not connected!", "", "");
             notifyIcon1.ShowBalloonTip(5000, "Disconnected", "You have been sucessfully disconnected from that server!", ToolTipIcon.Info);
         }
 
@@ -1023,7 +1023,7 @@ namespace ServerChecker
                         playerlist.currentPort = currentPort;
                         playerListButton.Visible = true;
                         connectButton.Visible = true;
-                        p.test(outputStr, Convert.ToString(server.MaxPlayers), Convert.ToString(server.NumPlayers), server.Map + "", currentIP, currentPort);
+                        lcd.test(outputStr, Convert.ToString(server.MaxPlayers), Convert.ToString(server.NumPlayers), server.Map + "", currentIP, currentPort);
                         lvPlayers.Items.Clear();
                         foreach (GameServerInfo.Player player in server.Players)
                         {
