@@ -62,7 +62,7 @@ namespace ServerChecker
         }
 
 
-        public void buttondown8(int bla)
+        public void buttondown8(int buttons)
         {
             bool ETStart = IsProcessOpen("ET");
             if (!ETStart)
@@ -78,7 +78,7 @@ namespace ServerChecker
             }
         }
 
-        public void buttondown2(int bla)
+        public void buttondown2(int buttons)
         {
             bool ETStart = IsProcessOpen("ET");
             if (ETStart)
@@ -90,7 +90,7 @@ namespace ServerChecker
                 patchto255VOID();
             }
         }
-        public void buttondown4(int bla)
+        public void buttondown4(int buttons)
         {
             bool ETStart = IsProcessOpen("ET");
             if (ETStart)
@@ -102,11 +102,11 @@ namespace ServerChecker
                 patchto260bVOID();
             }
         }
-        private void buttonup(int bla)
+        private void buttonup(int buttons)
         {
         }
 
-        private void Connect(int bla)
+        private void Connect(int buttons)
         {
             if (MessageBox.Show("Do you want to connect now?", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
