@@ -21,13 +21,13 @@ namespace ServerChecker
         private Graphics g;
         private int fpse;
 
-        public string cIP;
-        public string cP;
+        public string currentIP;
+        public string currentPort;
 
         public void test(string servername, string maxplayers, string currentplayers, string map, string ip, string port)
         {
-            cIP = ip;
-            cP = port;
+            currentIP = ip;
+            currentPort = port;
             //init size of canvas
             Bitmap localBMP = new Bitmap(160, 43);
 
@@ -67,9 +67,9 @@ namespace ServerChecker
             bool ETStart = IsProcessOpen("ET");
             if (!ETStart)
             {
-                if (cIP != null)
+                if (currentIP != null)
                 {
-                    BuildETConnectLink1(cIP, cP);
+                    BuildETConnectLink1(currentIP, currentPort);
                 }
                 else
                 {
