@@ -49,7 +49,7 @@ namespace ServerChecker
             g.DrawString("Players : "+currentplayers+" / "+maxplayers, font, System.Drawing.Brushes.Black, 1, 20);
             g.DrawString("Map : "+map, font, System.Drawing.Brushes.Black, 1, 30);
             fpse = 0;
-            Draw((Bitmap)localBMP, true);
+            Draw(localBMP, true);
          }
 
 
@@ -206,7 +206,7 @@ namespace ServerChecker
                 byte[] bBits = new byte[20640];
                 System.Runtime.InteropServices.Marshal.Copy(Scan0, bBits, 0, 20640);
 
-                byte[] Bits = new byte[160 * 43];
+                byte[] Bits = new byte[LgLcd.LGLCD_BMP_HEIGHT * LgLcd.LGLCD_BMP_WIDTH];
                 for (int a = 0; a < bBits.Length; a = a + 3) Bits[a / 3] = (byte)(255 - bBits[a]);
 
                 Bitmap.UnlockBits(SrcBD);
