@@ -317,7 +317,6 @@ namespace ServerChecker
                     }
                     else
                     {
-                        string servername = ini.IniReadValue(line, "Name");
                         selectServerComboBox.Items.Add(line);
                     }
                 }
@@ -338,7 +337,6 @@ namespace ServerChecker
         {
             IniFile ini = new IniFile(@"C:/WINDOWS/serverchecker/servers.ini");
             string servername = ini.IniReadValue(selectServerComboBox.Text, "Name");
-            string servernamstr = servername;
             ReplaceColorCode(servername);
             label12.Text = outputStr;
         }
@@ -372,7 +370,7 @@ namespace ServerChecker
 
             try
             {
-                string strValue = args[1].ToString();
+                string strValue = args[1];
                 if (strValue != null)
                 {
                     String ReplaceString1 = "et://";
@@ -386,8 +384,8 @@ namespace ServerChecker
                     string[] replaced = strReplaceString4.Split(':');
                     listBox1.Items.Add("Do you want to Connect?");
 
-                    string IP = replaced[0].ToString();
-                    string Port = replaced[1].ToString();
+                    string IP = replaced[0];
+                    string Port = replaced[1];
                     GameServerInfo.GameServer serverb = new GameServerInfo.GameServer(IP, int.Parse(Port), GameServerInfo.GameType.ET);
                     serverb.QueryServer();
 
@@ -533,7 +531,6 @@ namespace ServerChecker
                 if (MessageBox.Show("Do you got an G15 Keyboard with LCD support?", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     // activate G15 Coded Support
-                    IniFile ini_f = new IniFile(@"C:/WINDOWS/serverchecker/servers.ini");
                     ini3.IniWriteValue("Settings", "G15Support", "1");
                     try
                     {
@@ -547,7 +544,6 @@ namespace ServerChecker
                 }
                 else
                 {
-                    IniFile ini_f = new IniFile(@"C:/WINDOWS/serverchecker/servers.ini");
                     ini3.IniWriteValue("Settings", "G15Support", "0");
                     listBox1.Items.Add("No G15 was found...");
 
@@ -558,8 +554,6 @@ namespace ServerChecker
                 listBox1.Items.Add("G15 was found starting module...");
                 lcd.test(" Not connected!", " Not connected!", "", " Not connected!", "", "");
             }
-            IniFile ini_g = new IniFile(@"C:/WINDOWS/serverchecker/servers.ini");
-            string DisplayG15 = ini_g.IniReadValue("Settings", "G15Support");
             listBox1.Items.Add("-----------------------------------------");
             listBox1.Items.Add("!!ATTENTION!!");
             listBox1.Items.Add("If you have just setted your ServerChecker values (ET Path etc.)");
@@ -1008,9 +1002,7 @@ namespace ServerChecker
                         ipLabel.Text = ini.IniReadValue(selectServerComboBox.Text, "IP") + ":" + ini.IniReadValue(selectServerComboBox.Text, "Port");
                         connectServerPanel.Visible = false;
                         DisconnectButton.Visible = true;
-                        IniFile ini2 = new IniFile(@"C:/WINDOWS/serverchecker/servers.ini");
-                        string test = ini.IniReadValue(ipLabel.Text, "IP");
-                        currentIP = test;
+                        currentIP = ini.IniReadValue(ipLabel.Text, "IP");
                         currentPort = ini.IniReadValue(ipLabel.Text, "Port");
                         currentMap = server.Map;
                         connected = true;
@@ -1164,7 +1156,6 @@ namespace ServerChecker
         {
             IniFile ini4 = new IniFile(@"C:/WINDOWS/serverchecker/servers.ini");
             string ETPath = ini4.IniReadValue("Settings", "ETPath");
-            string ETPath2 = ini4.IniReadValue("Settings", "ETPath2");
             string getXversion = getFilesMD5Hash(ETPath);
             if (getXversion == ET255MD5)
             {
