@@ -30,7 +30,7 @@ namespace gButtons
 
 		#endregion
 
-		private bool[] buttos = new bool[4];
+		private bool[] buttons = new bool[4];
 		private int last = 0;
 
 		public int actualizebuttons(int i, int button, IntPtr p)
