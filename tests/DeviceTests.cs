@@ -31,7 +31,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J20_LcdShowsTheServerAndSoftButton8StartsTheGame()
+        public void LcdShowsTheServerAndSoftButton8StartsTheGame()
         {
             Harness.EtFolder();
             using (new Dialogs())
@@ -48,7 +48,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J17_PatcherRefusesWhileTheGameRuns()
+        public void PatcherRefusesWhileTheGameRuns()
         {
             string dir = Harness.EtFolder();
             File.Copy("/bin/sleep", "ET");
@@ -78,7 +78,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J23_WindowDragsMinimizesToTheTrayComesBackAndExits()
+        public void WindowDragsMinimizesToTheTrayComesBackAndExits()
         {
             Harness.EtFolder();
             using (Dialogs d = new Dialogs())
@@ -93,7 +93,7 @@ namespace ServerChecker.Tests
                 Assert.True(Harness.WaitFor(() => !f.Visible));
                 Assert.True(f.notifyIcon1.Visible);
                 typeof(NotifyIcon).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f.notifyIcon1, new object[] { EventArgs.Empty });
-                // on screen again (Mono's own Visible flag stays false here, see issue 7)
+                // on screen again (Mono's own Visible flag stays false after Show() of an iconified form)
                 Assert.True(Harness.WaitFor(() => Started.Xdotool("search --onlyvisible --name \"^ServerChecker 1.6.5$\"").Split('\n').Contains(window)));
                 Assert.Equal(FormWindowState.Normal, f.WindowState);
                 Harness.Click(f, "button2");

@@ -11,7 +11,7 @@ namespace ServerChecker.Tests
     public class MainWindowTests
     {
         [Fact]
-        public void J3_StartReadsSettingsRegistersEtLinksAndLogs()
+        public void StartReadsSettingsRegistersEtLinksAndLogs()
         {
             string dir = Harness.EtFolder();
             new IniFile(Harness.Ini).IniWriteValue("Settings", "TrayIcon", "0");
@@ -35,7 +35,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J2_MainWindowWithoutEtPathOpensTheSetup()
+        public void MainWindowWithoutEtPathOpensTheSetup()
         {
             Harness.EtFolder();
             new IniFile(Harness.Ini).IniWriteValue("Settings", "ETPath", "");
@@ -50,7 +50,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J12_LanguageFlagsSwitchTheTexts()
+        public void LanguageFlagsSwitchTheTexts()
         {
             Harness.EtFolder();
             using (new Dialogs())
@@ -67,7 +67,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J13_SettingsCheckboxesAreSavedAndReadBack()
+        public void SettingsCheckboxesAreSavedAndReadBack()
         {
             Harness.EtFolder();
             IniFile ini = new IniFile(Harness.Ini);
@@ -91,7 +91,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J14_RemoveAllConfigsEmptiesTheSettingsFolder()
+        public void RemoveAllConfigsEmptiesTheSettingsFolder()
         {
             Harness.EtFolder();
             using (Dialogs d = new Dialogs())
@@ -104,7 +104,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J16_AboutBoxNamesTheVersionAndCloses()
+        public void AboutBoxNamesTheVersionAndCloses()
         {
             Harness.EtFolder();
             using (new Dialogs())
@@ -120,7 +120,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J19_G15HelpNamesTheSoftButtons()
+        public void G15HelpNamesTheSoftButtons()
         {
             Harness.EtFolder();
             using (Dialogs d = new Dialogs())

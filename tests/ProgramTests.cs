@@ -81,7 +81,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J3_J20_StartCopiesPatchFilesDrawsTheLcdAndPatchesBySoftButton()
+        public void StartCopiesPatchFilesDrawsTheLcdAndPatchesBySoftButton()
         {
             string dir = Harness.EtFolder() + "/";
             Directory.Delete("C:/WINDOWS/serverchecker/ET 2.55", true);
@@ -99,7 +99,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J20_WithoutLcdManagerTheG15IsRefused()
+        public void WithoutLcdManagerTheG15IsRefused()
         {
             Harness.EtFolder();
             using (Started p = new Started("", true))
@@ -107,7 +107,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J17_PatcherCopiesTheChosenVersion()
+        public void PatcherCopiesTheChosenVersion()
         {
             string dir = Harness.EtFolder() + "/";
             using (Started p = new Started())
@@ -120,7 +120,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J23_ClosingTheMainWindowEndsTheProgram()
+        public void ClosingTheMainWindowEndsTheProgram()
         {
             Harness.EtFolder();
             using (Started p = new Started())
@@ -131,7 +131,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J21_EtLinkAsksAndStartsTheGame()
+        public void EtLinkAsksAndStartsTheGame()
         {
             string dir = Harness.EtFolder() + "/";
             using (Started p = new Started("et://127.0.0.1:27960/84"))

@@ -61,7 +61,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J4_AddServerQueriesItAndRefusesItTwice()
+        public void AddServerQueriesItAndRefusesItTwice()
         {
             Harness.EtFolder();
             using (Dialogs d = new Dialogs())
@@ -85,7 +85,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J5_ConnectShowsTheServerAndItsPlayers()
+        public void ConnectShowsTheServerAndItsPlayers()
         {
             using (Dialogs d = new Dialogs())
             using (Form1 f = Connected())
@@ -110,7 +110,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J5_ConnectRefusesAnOfflineServerAndNoChoice()
+        public void ConnectRefusesAnOfflineServerAndNoChoice()
         {
             Harness.EtFolder();
             using (Dialogs d = new Dialogs())
@@ -127,7 +127,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J6_RemoveDisablesTheServer()
+        public void RemoveDisablesTheServer()
         {
             Harness.EtFolder();
             using (Dialogs d = new Dialogs())
@@ -146,7 +146,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J7_RefreshRereadsTheServer()
+        public void RefreshRereadsTheServer()
         {
             using (Dialogs d = new Dialogs())
             using (Form1 f = Connected())
@@ -167,7 +167,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J13_TrayTooltipFollowsTheSetting()
+        public void TrayTooltipFollowsTheSetting()
         {
             using (Dialogs d = new Dialogs())
             using (Form1 f = Connected())
@@ -183,7 +183,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J8_DisconnectClearsTheServer()
+        public void DisconnectClearsTheServer()
         {
             using (Dialogs d = new Dialogs())
             using (Form1 f = Connected())
@@ -199,7 +199,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J9_PlayerListWidensTheWindow()
+        public void PlayerListWidensTheWindow()
         {
             using (new Dialogs())
             using (Form1 f = Connected())
@@ -212,7 +212,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J10_ConnectViaEtStartsTheGame()
+        public void ConnectViaEtStartsTheGame()
         {
             using (Dialogs d = new Dialogs())
             {
@@ -232,7 +232,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J11_TimerNoticesMapChangeAndSilence()
+        public void TimerNoticesMapChangeAndSilence()
         {
             using (Dialogs d = new Dialogs())
             {
@@ -265,7 +265,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J15_ClanServerIsAddedToFavourites()
+        public void ClanServerIsAddedToFavourites()
         {
             Harness.EtFolder();
             using (Dialogs d = new Dialogs())

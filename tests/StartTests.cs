@@ -14,7 +14,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J1_RefusesToStartOutsideTheEtFolder()
+        public void RefusesToStartOutsideTheEtFolder()
         {
             Harness.EtFolder(false);
             File.Delete("ET.exe");
@@ -27,7 +27,7 @@ namespace ServerChecker.Tests
         }
 
         [Fact]
-        public void J2_FirstStartSetupWritesTheEtPath()
+        public void FirstStartSetupWritesTheEtPath()
         {
             string dir = Harness.EtFolder(false);
             using (Dialogs d = new Dialogs())
