@@ -2,7 +2,8 @@
    Only the functions ServerChecker calls, laid out as Mono marshals src/LgLcd.cs on 64-bit.
    lgLcdUpdateBitmap writes the 160x43 picture to LgLcd.pgm (binary PGM) in the working folder;
    lgLcdOpen keeps the soft-button callback and watches for a file LgLcd.buttons holding a mask
-   (1, 2, 4 or 8): it deletes the file and calls the callback with the mask, then with 0. */
+   (1, 2, 4 or 8): it deletes the file and calls the callback with the mask, then with 0, on a thread
+   started for that press and joined, so no thread that ran the program's code outlives the press. */
 #include <pthread.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -45,8 +46,16 @@ int lgLcdEnumerate(int connection, int index, struct device_desc *desc)
     return 0;
 }
 
+static void *press(void *mask)
+{
+    callback(1, (int)(long)mask, callback_context);
+    callback(1, 0, callback_context);
+    return NULL;
+}
+
 static void *watch_buttons(void *unused)
 {
+    pthread_t presser;
     for (;;) {
         FILE *f = fopen("LgLcd.buttons", "r");
         int mask = 0;
@@ -54,10 +63,8 @@ static void *watch_buttons(void *unused)
             if (fscanf(f, "%d", &mask) != 1) mask = 0;
             fclose(f);
             unlink("LgLcd.buttons");
-            if (mask && callback) {
-                callback(1, mask, callback_context);
-                callback(1, 0, callback_context);
-            }
+            if (mask && callback && pthread_create(&presser, NULL, press, (void *)(long)mask) == 0)
+                pthread_join(presser, NULL);
         }
         usleep(200000);
     }
